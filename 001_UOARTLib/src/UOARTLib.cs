@@ -423,6 +423,30 @@ namespace UOARTLib {
         [System.Runtime.InteropServices.DispIdAttribute(26)]
         [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
         public virtual extern void SetClientPath([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string pszClientPath);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void add_MouseUp(UOARTLib._DUOArtEvents_MouseUpEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void remove_MouseUp(UOARTLib._DUOArtEvents_MouseUpEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void add_MouseMove(UOARTLib._DUOArtEvents_MouseMoveEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void remove_MouseMove(UOARTLib._DUOArtEvents_MouseMoveEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void add_MouseDown(UOARTLib._DUOArtEvents_MouseDownEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void remove_MouseDown(UOARTLib._DUOArtEvents_MouseDownEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void add_ReadyStateChange(UOARTLib._DUOArtEvents_ReadyStateChangeEventHandler handler);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)))]
+        public virtual extern void remove_ReadyStateChange(UOARTLib._DUOArtEvents_ReadyStateChangeEventHandler handler);
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -538,19 +562,40 @@ namespace UOARTLib {
         void MouseUp(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DUOArtEvents_MouseDownEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DUOArtEvents_MouseMoveEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DUOArtEvents_MouseUpEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DUOArtEvents_ReadyStateChangeEventHandler();
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(UOARTLib._DUOArtEvents), typeof(UOARTLib._DUOArtEvents_EventProvider))]
+    public interface _DUOArtEvents_Event {
+        void add_MouseUp(UOARTLib._DUOArtEvents_MouseUpEventHandler handler);
+        
+        void remove_MouseUp(UOARTLib._DUOArtEvents_MouseUpEventHandler handler);
+        
+        void add_MouseMove(UOARTLib._DUOArtEvents_MouseMoveEventHandler handler);
+        
+        void remove_MouseMove(UOARTLib._DUOArtEvents_MouseMoveEventHandler handler);
+        
+        void add_MouseDown(UOARTLib._DUOArtEvents_MouseDownEventHandler handler);
+        
+        void remove_MouseDown(UOARTLib._DUOArtEvents_MouseDownEventHandler handler);
+        
+        void add_ReadyStateChange(UOARTLib._DUOArtEvents_ReadyStateChangeEventHandler handler);
+        
+        void remove_ReadyStateChange(UOARTLib._DUOArtEvents_ReadyStateChangeEventHandler handler);
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("EF8782A5-4E77-4990-A8C7-0E28C52E90CF")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(UOARTLib.UOArtClass))]
+    public interface UOArt : UOARTLib._DUOArt, UOARTLib._DUOArtEvents_Event {
+    }
 }

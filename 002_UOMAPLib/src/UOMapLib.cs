@@ -14,6 +14,24 @@ namespace UOMAPLib
 	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("2B360722-F116-4004-A71A-5E14B4C4873E"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface _DUOMap
 	{
+		[DispId(-525)]
+		int ReadyState { [DispId(-525), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+
+		[DispId(1)]
+		short ZoomLevel { [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(2)]
+		short xCenter { [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(3)]
+		short yCenter { [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(4)]
+		bool DrawStatics { [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
+		[DispId(5)]
+		short MapFile { [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+
 		[DispId(6), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void ZoomIn();
 
@@ -105,6 +123,24 @@ namespace UOMAPLib
 	[Guid("2AC21540-4C63-4663-BF24-D1DBD9205223"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComImport, ComSourceInterfaces("UOMAPLib._DUOMapEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
 	public class UOMapClass : _DUOMap, UOMap, _DUOMapEvents_Event
 	{
+		// Properties
+		[DispId(-525)]
+		public virtual extern int ReadyState { [DispId(-525), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+		[DispId(1)]
+		public virtual extern short ZoomLevel { [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+		[DispId(2)]
+		public virtual extern short xCenter { [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+		[DispId(3)]
+		public virtual extern short yCenter { [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+		[DispId(4)]
+		public virtual extern bool DrawStatics { [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+		[DispId(5)]
+		public virtual extern short MapFile { [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+		// Events
+		public virtual extern event _DUOMapEvents_MouseUpEventHandler MouseUp;
+		public virtual extern event _DUOMapEvents_MouseMoveEventHandler MouseMove;
+		public virtual extern event _DUOMapEvents_MouseDownEventHandler MouseDown;
+		public virtual extern event _DUOMapEvents_ReadyStateChangeEventHandler ReadyStateChange;
 		// Methods
 		[DispId(6), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern void ZoomIn();
@@ -204,6 +240,27 @@ namespace UOMAPLib
 
 	[ComVisible(false)]
 	public delegate void _DUOMapEvents_MouseUpEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
+
+	/// <summary>
+	/// The events of the control for managed subscribers; the attribute hands each subscription
+	/// over to the event provider, which advises a sink on the control's connection point.
+	/// </summary>
+	[ComEventInterface(typeof(_DUOMapEvents), typeof(_DUOMapEvents_EventProvider))]
+	public interface _DUOMapEvents_Event
+	{
+		event _DUOMapEvents_MouseUpEventHandler MouseUp;
+		event _DUOMapEvents_MouseMoveEventHandler MouseMove;
+		event _DUOMapEvents_MouseDownEventHandler MouseDown;
+		event _DUOMapEvents_ReadyStateChangeEventHandler ReadyStateChange;
+	}
+
+	/// <summary>
+	/// The interface callers create: new UOMap() makes a UOMapClass.
+	/// </summary>
+	[ComImport, Guid("2B360722-F116-4004-A71A-5E14B4C4873E"), CoClass(typeof(UOMapClass))]
+	public interface UOMap : _DUOMap, _DUOMapEvents_Event
+	{
+	}
 
 	/// <summary>
 	/// Each instance is advised to the connection point as a separate COM sink. ClassInterface None

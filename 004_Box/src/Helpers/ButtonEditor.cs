@@ -1184,9 +1184,7 @@ namespace Box.Helpers
 			{
 				Info2.Defined=false;
 				Info2.Command="";
-				// This assigns Info1 to the preview, not Info2, so the preview shows the
-				// single-command setup after the command is emptied.
-				Preview.Info=Info1;
+				Preview.Info=Info2;
 				Preview.MakeMenu();
 				return;
 			}
@@ -1499,10 +1497,11 @@ namespace Box.Helpers
 					// Exports whichever setup the preview currently shows, so the chosen action
 					// type is the one saved.
 					XmlSerializer readerWriter = new XmlSerializer(typeof(CustomButtonInfo));
-					// If Serialize throws, the writer is not closed before the catch runs.
-					StreamWriter file=new StreamWriter( SaveFile.FileName );
-					readerWriter.Serialize(file, Preview.Info );
-					file.Close();
+					// The writer is closed even when Serialize throws, as the import closes its reader.
+					using ( StreamWriter file=new StreamWriter( SaveFile.FileName ) )
+					{
+						readerWriter.Serialize(file, Preview.Info );
+					}
 				}
 				catch(Exception ex)
 				{
@@ -1594,9 +1593,11 @@ namespace Box.Helpers
 					C3Level1.Items.Clear();
 					foreach ( CustomButtonMenuItem item in Info3.MenuItems )
 					{
-						// First-level items are listed without the "..." suffix here, unlike items
-						// added through C3L1Add.
-						C3Level1.Items.Add(item.Text);
+						// Submenu items get the same "..." suffix as items added through C3L1Add.
+						if ( item.IsMenu )
+							C3Level1.Items.Add(item.Text+"...");
+						else
+							C3Level1.Items.Add(item.Text);
 					}
 					C3Level1.EndUpdate();
 					if ( C3Level1.Items.Count>0 )

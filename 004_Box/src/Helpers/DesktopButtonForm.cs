@@ -141,6 +141,15 @@ namespace Box.Helpers
             this.Start = this.PointToScreen(new Point(e.X, e.Y));
         }
 
+        /// <summary>
+        /// Ends the move; the new location is copied back so the owning button keeps it.
+        /// </summary>
+        private void handle_MouseUp(object sender, MouseEventArgs e)
+        {
+            this.Moving = false;
+            this.TheButton.parent.Info.DesktopLocation = this.Location;
+        }
+
         private void handle_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.Moving)

@@ -58,6 +58,64 @@ namespace Box.Misc
 		MobileTweak
 	}
 
+	/// <summary>
+	/// One tab of the main window: whether it shows, and its place among the shown ones. A sort
+	/// puts the active tabs first in Index order and the hidden ones after them.
+	/// </summary>
+	[System.Serializable]
+	public class TabDetail : System.IComparable
+	{
+		public TabNames Name;
+		public bool Active;
+		public int Index;
+
+		public TabDetail(TabNames name, bool active, int index)
+		{
+			Name = name;
+			Active = active;
+			Index = index;
+		}
+
+		public int CompareTo(object obj)
+		{
+			TabDetail other = (TabDetail)obj;
+			if (Active != other.Active)
+				return Active ? -1 : 1;
+			return Index.CompareTo(other.Index);
+		}
+	}
+
+	/// <summary>
+	/// The tabs of the main window, as TabConfig edits them.
+	/// </summary>
+	public class TabStatus
+	{
+		public System.Collections.ArrayList Tabs = new System.Collections.ArrayList();
+
+		/// <summary>
+		/// The active tabs in Index order, in a new list.
+		/// </summary>
+		public System.Collections.ArrayList GetActive()
+		{
+			return GetTabs(true);
+		}
+
+		public System.Collections.ArrayList GetInactive()
+		{
+			return GetTabs(false);
+		}
+
+		private System.Collections.ArrayList GetTabs(bool active)
+		{
+			System.Collections.ArrayList list = new System.Collections.ArrayList();
+			foreach (TabDetail Current in Tabs)
+				if (Current.Active == active)
+					list.Add(Current);
+			list.Sort();
+			return list;
+		}
+	}
+
 }
 
 namespace Box.Tabs

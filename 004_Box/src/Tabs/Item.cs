@@ -88,6 +88,39 @@ namespace Box.Tabs
         }
     }
 
+    [Serializable]
+    public class GenericNode
+    {
+        private string m_Name;
+        private ArrayList m_Elements;
+
+        public GenericNode() : this( null )
+        {
+        }
+
+        public GenericNode(string name)
+        {
+            m_Name = name;
+            m_Elements = new ArrayList();
+        }
+
+        [XmlAttribute]
+        public string Name
+        {
+            get { return m_Name; }
+            set { m_Name = value; }
+        }
+
+        /// <summary>
+        /// Holds GenericNode and BoxDeco objects.
+        /// </summary>
+        public ArrayList Elements
+        {
+            get { return m_Elements; }
+            set { m_Elements = value; }
+        }
+    }
+
     public class SearchResult
     {
         public TreeNode SubsectionNode;
