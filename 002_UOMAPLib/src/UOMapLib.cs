@@ -394,7 +394,7 @@ namespace UOMAPLib
 				Monitor.Enter(this);
 				try
 				{
-					int count = this.m_aEventSinkHelpers.Count;
+					int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 					int index = 0;
 					if (0 < count)
 					{
@@ -464,7 +464,7 @@ namespace UOMAPLib
 				Monitor.Enter(this);
 				try
 				{
-					int count = this.m_aEventSinkHelpers.Count;
+					int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 					int index = 0;
 					if (0 < count)
 					{
@@ -529,7 +529,7 @@ namespace UOMAPLib
 				Monitor.Enter(this);
 				try
 				{
-					int count = this.m_aEventSinkHelpers.Count;
+					int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 					int index = 0;
 					if (0 < count)
 					{
@@ -594,7 +594,7 @@ namespace UOMAPLib
 				Monitor.Enter(this);
 				try
 				{
-					int count = this.m_aEventSinkHelpers.Count;
+					int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 					int index = 0;
 					if (0 < count)
 					{
