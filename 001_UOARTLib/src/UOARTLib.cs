@@ -137,7 +137,7 @@ namespace UOARTLib {
                 // The count is read once, before any removal. It still holds the old size when it
                 // is checked after RemoveAt. Subscribing the same delegate twice creates two
                 // sinks, and each remove call drops only the first match.
-                int eventSinkCount = this.m_aEventSinkHelpers.Count;
+                int eventSinkCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 for (int index = 0; (index < eventSinkCount); index = (index + 1)) {
                     UOARTLib._DUOArtEvents_SinkHelper _SinkHelper = ((UOARTLib._DUOArtEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     // Delegate Equals matches on the same target and method, so a handler made
@@ -157,8 +157,7 @@ namespace UOARTLib {
                         }
                         // This was the last sink of any event kind. The connection point is
                         // released and the list dropped, so the next add_ call runs Init again.
-                        // remove_ called before any add_, or after this point, reads Count on a
-                        // null list.
+                        // remove_ called before any add_, or after this point, finds no sink.
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                         this.m_ConnectionPoint = null;
                         this.m_aEventSinkHelpers = null;
@@ -198,7 +197,7 @@ namespace UOARTLib {
             try {
                 // Same rules as remove_MouseUp: the count is read before removal, only the first
                 // matching sink is removed, and the last removal tears down the connection point.
-                int eventSinkCount = this.m_aEventSinkHelpers.Count;
+                int eventSinkCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 for (int index = 0; (index < eventSinkCount); index = (index + 1)) {
                     UOARTLib._DUOArtEvents_SinkHelper _SinkHelper = ((UOARTLib._DUOArtEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((_SinkHelper.m_MouseMoveDelegate != null) 
@@ -247,7 +246,7 @@ namespace UOARTLib {
             try {
                 // Same rules as remove_MouseUp: the count is read before removal, only the first
                 // matching sink is removed, and the last removal tears down the connection point.
-                int eventSinkCount = this.m_aEventSinkHelpers.Count;
+                int eventSinkCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 for (int index = 0; (index < eventSinkCount); index = (index + 1)) {
                     UOARTLib._DUOArtEvents_SinkHelper _SinkHelper = ((UOARTLib._DUOArtEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((_SinkHelper.m_MouseDownDelegate != null) 
@@ -296,7 +295,7 @@ namespace UOARTLib {
             try {
                 // Same rules as remove_MouseUp: the count is read before removal, only the first
                 // matching sink is removed, and the last removal tears down the connection point.
-                int eventSinkCount = this.m_aEventSinkHelpers.Count;
+                int eventSinkCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 for (int index = 0; (index < eventSinkCount); index = (index + 1)) {
                     UOARTLib._DUOArtEvents_SinkHelper _SinkHelper = ((UOARTLib._DUOArtEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((_SinkHelper.m_ReadyStateChangeDelegate != null) 
@@ -328,9 +327,27 @@ namespace UOARTLib {
         }
         
         /// <summary>
-        /// This only suppresses finalization. Sinks are dropped through the remove_ methods.
+        /// Tears down under the same lock as add_ and remove_: every sink still listed is unadvised
+        /// by its cookie and the connection point is released. With no sink ever added there is
+        /// nothing to do, and nothing is thrown.
         /// </summary>
         public void Dispose() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (UOARTLib._DUOArtEvents_SinkHelper _SinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
