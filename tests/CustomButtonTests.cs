@@ -141,9 +141,12 @@ namespace Box.Tests
 				UI.Find<TextBox>(editor, "C3L2Text").Text = "Red";
 				UI.Find<TextBox>(editor, "C3L2Command").Text = "[hue 33";
 				UI.Click(UI.Find<Button>(editor, "C3L2Add"));
+				UI.Find<TextBox>(editor, "C3L1Text").Text = "Hues";
+				UI.Click(UI.Find<Button>(editor, "button8"));
 				CustomButtonInfo info = Ok(editor);
 				Assert.Equal(CustomButtonAction.Menu, info.Action);
 				CustomButtonMenuItem hue = (CustomButtonMenuItem)info.MenuItems[0];
+				Assert.Equal("Hues", hue.Text);
 				Assert.True(hue.IsMenu);
 				Assert.Equal("[hue 33", ((CustomButtonMenuItem)hue.MenuItems[0]).Command);
 				Assert.True(info.Defined);
@@ -151,13 +154,25 @@ namespace Box.Tests
 		}
 
 		[Fact]
-		public void EditorKeepsTheParameterListSetupWhenItsCommandIsEmptied()
+		public void EditorLeavesAnEmptiedCommandAloneAndKeepsItsSetup()
 		{
+			using (ButtonEditor editor = Editor("["))
+			{
+				UI.Type(UI.Find<TextBox>(editor, "C1Caption"), "Go");
+				UI.Find<TextBox>(editor, "C1Command").Text = "";
+				UI.Find<TextBox>(editor, "C1Caption").Text = "Gox";
+				Assert.Equal("", UI.Find<TextBox>(editor, "C1Command").Text);
+				CustomButtonInfo info = Ok(editor);
+				Assert.Equal("", info.Command);
+				Assert.False(info.Defined);
+			}
 			using (ButtonEditor editor = Editor("["))
 			{
 				UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
 				UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
 				UI.Find<TextBox>(editor, "C2Command").Text = "";
+				UI.Find<TextBox>(editor, "C2Caption").Text = "Maps";
+				Assert.Equal("", UI.Find<TextBox>(editor, "C2Command").Text);
 				CustomButtonInfo info = Ok(editor);
 				Assert.Equal(CustomButtonAction.CommandWithParams, info.Action);
 				Assert.False(info.Defined);
@@ -165,7 +180,7 @@ namespace Box.Tests
 		}
 
 		[Fact]
-		public void EditorReopensAMenuMarkingItsSubmenus()
+		public void EditorReopensAMenuMarkingItsSubmenusAndSwitchesItToAnotherKind()
 		{
 			CustomButtonInfo menu = Info(CustomButtonAction.Menu, "Tools", "");
 			menu.MenuItems.Add(MenuItem("Tele", "[tele", false, true));
@@ -174,6 +189,16 @@ namespace Box.Tests
 			{
 				ListBox level1 = UI.Find<ListBox>(editor, "C3Level1");
 				Assert.Equal(new object[] { "Tele", "Hue..." }, new ArrayList(level1.Items).ToArray());
+
+				UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
+				UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
+				UI.Find<TextBox>(editor, "C2L1Text").Text = "Fel";
+				UI.Find<TextBox>(editor, "C2L1Command").Text = "felucca";
+				UI.Click(UI.Find<Button>(editor, "C2Add"));
+				CustomButtonInfo info = Ok(editor);
+				Assert.Equal(CustomButtonAction.CommandWithParams, info.Action);
+				Assert.Equal("[", info.CommandPrefix);
+				Assert.True(info.Defined);
 			}
 		}
 
@@ -250,6 +275,9 @@ namespace Box.Tests
 				CustomButton button = desktop.TheButton;
 				UI.Mouse(button, "OnMouseMove", button.Width, 5);
 				Assert.True(button.Suspended);
+				UI.Mouse(button, "OnMouseMove", 5, 5);
+				Assert.False(button.Suspended);
+				UI.Mouse(button, "OnMouseMove", button.Width, 5);
 				UI.Mouse(button, "OnMouseDown", button.Width, 5);
 				UI.Mouse(button, "OnMouseUp", button.Width - 100, 5);
 				Assert.Equal(35, desktop.Width);

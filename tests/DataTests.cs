@@ -110,6 +110,12 @@ namespace Box.Tests
 			Assert.False(list.Add("d"));
 			Assert.False(list.Add(""));
 			Assert.Equal(new[] { "d", "a", "c" }, list.Strings);
+
+			StringList longer = new StringList(12);
+			for (int i = 1; i <= 12; i++)
+				longer.Add("s" + i);
+			Assert.Equal(12, longer.Strings.Length);
+			Assert.Equal("s12", longer.Strings[0]);
 		}
 
 		[Fact]

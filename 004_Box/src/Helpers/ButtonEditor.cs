@@ -112,8 +112,8 @@ namespace Box.Helpers
 		}
 
 		/// <summary>
-		/// Shows an existing setup; UpdateInfo replaces the matching blank info with the one given.
-		/// Unlike the other constructor, the blank sets created here get no CommandPrefix.
+		/// Shows an existing setup; UpdateInfo replaces the matching blank info with the one given,
+		/// and the other two with blanks of their own type that carry the prefix.
 		/// </summary>
 		public ButtonEditor( string prefix, CustomButtonInfo info )
 		{
@@ -1072,17 +1072,18 @@ namespace Box.Helpers
 			}
 			// Keeps the command following the caption while they still agree, so typing "ab" after
 			// "a" turns "<prefix>a" into "<prefix>ab". Once the user edits the command to differ,
-			// it is left alone. Substring assumes C1Command.Text is at least Prefix.Length long;
-			// shorter text throws ArgumentOutOfRangeException.
+			// it is left alone; so is a command cut shorter than the prefix.
 			if (
 				(C1Command.Text=="" &
 				 C1Caption.Text.Length==1)
 				|| // OR
+				(C1Command.Text.Length>=Prefix.Length && (
 				(C1Caption.Text.StartsWith(
 					C1Command.Text.Substring(Prefix.Length,C1Command.Text.Length-Prefix.Length)))
 				|| // OR
 				C1Command.Text.Substring(Prefix.Length,C1Command.Text.Length-Prefix.Length).StartsWith
 				(C1Caption.Text)
+				))
 				)
 			{
 				C1Command.Text=Prefix+C1Caption.Text;
@@ -1103,6 +1104,7 @@ namespace Box.Helpers
 			if ( C1Command.Text.Length==0 )
 			{
 				Info1.Defined=false;
+				Info1.Command="";
 				Preview.Info=Info1;
 				return;
 			}
@@ -1135,11 +1137,13 @@ namespace Box.Helpers
 				(C2Command.Text=="" &
 				C2Caption.Text.Length==1)
 				|| // OR
+				(C2Command.Text.Length>=Prefix.Length && (
 				(C2Caption.Text.StartsWith(
 				C2Command.Text.Substring(Prefix.Length,C2Command.Text.Length-Prefix.Length)))
 				|| // OR
 				C2Command.Text.Substring(Prefix.Length,C2Command.Text.Length-Prefix.Length).StartsWith
 				(C2Caption.Text)
+				))
 				)
 			{
 				C2Command.Text=Prefix+C2Caption.Text;
@@ -1471,7 +1475,7 @@ namespace Box.Helpers
 			}
 			// Mirrors the add rule: a command is needed unless the item is a submenu that does not
 			// send.
-			if (  (C3L1Submenu.Checked && !C3L1Send.Checked) || (! C3L1Submenu.Checked) )
+			if (  (C3L1Submenu.Checked && C3L1Send.Checked) || (! C3L1Submenu.Checked) )
 			{
 				if ( C3L1Command.Text.Length==0 )
 				{
@@ -1483,6 +1487,10 @@ namespace Box.Helpers
 			((CustomButtonMenuItem)Info3.MenuItems[index]).IsMenu=C3L1Submenu.Checked;
 			((CustomButtonMenuItem)Info3.MenuItems[index]).SendToUO=C3L1Send.Checked;
 			((CustomButtonMenuItem)Info3.MenuItems[index]).Text=C3L1Text.Text;
+			if ( C3L1Submenu.Checked )
+				C3Level1.Items[index]=C3L1Text.Text+"...";
+			else
+				C3Level1.Items[index]=C3L1Text.Text;
 			Preview.Info=Info3;
 			Preview.MakeMenu();
 		}
@@ -1555,10 +1563,14 @@ namespace Box.Helpers
 			{
 				case CustomButtonAction.SingleCommand: 
 					// The loaded info becomes the set for its action type; the other two sets are
-					// replaced by empty ones so switching type starts from blank.
+					// replaced by empty ones of their own type so switching type starts from blank.
 					Info1=Preview.Info;
 					Info2=new CustomButtonInfo();
+					Info2.Action=CustomButtonAction.CommandWithParams;
+					Info2.CommandPrefix=Prefix;
 					Info3=new CustomButtonInfo();
+					Info3.Action=CustomButtonAction.Menu;
+					Info3.CommandPrefix=Prefix;
 					C1Command.Text=Info1.Command;
 					C1Caption.Text=Info1.Caption;
 					ClearCase2();
@@ -1567,8 +1579,12 @@ namespace Box.Helpers
 					break;
 				case CustomButtonAction.CommandWithParams: 
 					Info1=new CustomButtonInfo();
+					Info1.Action=CustomButtonAction.SingleCommand;
+					Info1.CommandPrefix=Prefix;
 					Info2=Preview.Info;
 					Info3=new CustomButtonInfo();
+					Info3.Action=CustomButtonAction.Menu;
+					Info3.CommandPrefix=Prefix;
 					C2Caption.Text=Info2.Caption;
 					C2Command.Text=Info2.Command;
 					C2Menu.BeginUpdate();
@@ -1586,7 +1602,11 @@ namespace Box.Helpers
 					break;
 				case CustomButtonAction.Menu:
 					Info1=new CustomButtonInfo();
+					Info1.Action=CustomButtonAction.SingleCommand;
+					Info1.CommandPrefix=Prefix;
 					Info2=new CustomButtonInfo();
+					Info2.Action=CustomButtonAction.CommandWithParams;
+					Info2.CommandPrefix=Prefix;
 					Info3=Preview.Info;
 					C3Caption.Text=Info3.Caption;
 					C3Level1.BeginUpdate();

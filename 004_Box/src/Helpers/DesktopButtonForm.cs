@@ -129,6 +129,9 @@ namespace Box.Helpers
         // Moves the entire button
         private bool Moving = false;
 
+        // Set while WndProc's own SetWindowPos call runs
+        private bool KeepingTopmost = false;
+
         private System.ComponentModel.Container components = null;
 
         #region Event handlers
@@ -192,7 +195,7 @@ namespace Box.Helpers
 
                 this.Width += xDiff;
             }
-            else if (!this.CanResize)
+            else
             {
                 // A strip under 3 pixels wide at the right edge of the sender arms resizing;
                 // outside it everything resets.
@@ -232,9 +235,15 @@ namespace Box.Helpers
                 case WM_WINDOWPOSCHANGING:
                 case WM_WINDOWPOSCHANGED:
                     {
+                        // SetWindowPos sends these messages again, so the call made from here is
+                        // not repeated while it runs.
+                        if (this.KeepingTopmost)
+                            break;
+                        this.KeepingTopmost = true;
                         // The extra flags keep the current size and position and skip activation,
                         // so only the z-order changes.
                         SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, WM_NOOWNERZORDER | 0x0001 | 0x0002 | 0x0010);
+                        this.KeepingTopmost = false;
                         break;
                     }
             }

@@ -81,6 +81,7 @@ namespace Box.Helpers
                 // and the catch below turns that into an empty result.
                 key2 = key1.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online\1.0");
                 obj2 = (string)key2.GetValue("ExePath");
+                key2.Close();
             }
             catch (Exception exception1)
             {
@@ -124,6 +125,7 @@ namespace Box.Helpers
             {
                 key2 = key1.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online Third Dawn\1.0");
                 obj2 = (string)key2.GetValue("ExePath");
+                key2.Close();
             }
             catch (Exception exception1)
             {
@@ -577,9 +579,11 @@ namespace Box.Helpers
 			if ( BrowseFolder.ShowDialog() == DialogResult.OK )
 			{
 				// The text is set before checking the radio, so RadioCustom_CheckedChanged sees a
-				// path and does not open the browser a second time.
+				// path and does not open the browser a second time. With the radio already
+				// checked no event runs, so the path is taken here too.
 				CustomPath.Text = BrowseFolder.SelectedPath;
 				RadioCustom.Checked = true;
+				selectedPath = CustomPath.Text;
 			}
 		}
 

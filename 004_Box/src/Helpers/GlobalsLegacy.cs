@@ -14,8 +14,8 @@ namespace Box.Helpers
 		public uint dwNumberOfProcessors;
 		public uint dwProcessorType;
 		public uint dwAllocationGranularity;
-		public uint dwProcessorLevel;
-		public uint dwProcessorRevision;
+		public ushort dwProcessorLevel;
+		public ushort dwProcessorRevision;
 	}
 
 	/// <summary>

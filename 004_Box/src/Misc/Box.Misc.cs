@@ -125,9 +125,9 @@ namespace Box.Misc
 			}
 			else
 			{
-				// With Length 10 and all 10 slots used, the shift below overwrites m_List[9], so
-				// the oldest string drops.
-				if (m_Entries < 10 && m_Entries < m_Length)
+				// With all Length slots used, the shift below overwrites the last one, so the
+				// oldest string drops.
+				if (m_Entries < m_Length)
 					m_Entries++;
 				int Last = m_Entries-1;
 				if (Last < m_Length-1)
