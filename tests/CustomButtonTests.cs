@@ -107,6 +107,18 @@ namespace Box.Tests
 			return editor.Preview.Info;
 		}
 
+		/// <summary>
+		/// Makes the parameter-list button "Map" with one entry, through the editor's controls.
+		/// </summary>
+		static void ParameterList(ButtonEditor editor)
+		{
+			UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
+			UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
+			UI.Find<TextBox>(editor, "C2L1Text").Text = "Fel";
+			UI.Find<TextBox>(editor, "C2L1Command").Text = "felucca";
+			UI.Click(UI.Find<Button>(editor, "C2Add"));
+		}
+
 		[Fact]
 		public void EditorBuildsEachKindOfButtonFromItsFields()
 		{
@@ -120,11 +132,7 @@ namespace Box.Tests
 			}
 			using (ButtonEditor editor = Editor("["))
 			{
-				UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
-				UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
-				UI.Find<TextBox>(editor, "C2L1Text").Text = "Fel";
-				UI.Find<TextBox>(editor, "C2L1Command").Text = "felucca";
-				UI.Click(UI.Find<Button>(editor, "C2Add"));
+				ParameterList(editor);
 				CustomButtonInfo info = Ok(editor);
 				Assert.Equal(CustomButtonAction.CommandWithParams, info.Action);
 				Assert.Equal("[Map", info.Command);
@@ -190,11 +198,7 @@ namespace Box.Tests
 				ListBox level1 = UI.Find<ListBox>(editor, "C3Level1");
 				Assert.Equal(new object[] { "Tele", "Hue..." }, new ArrayList(level1.Items).ToArray());
 
-				UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
-				UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
-				UI.Find<TextBox>(editor, "C2L1Text").Text = "Fel";
-				UI.Find<TextBox>(editor, "C2L1Command").Text = "felucca";
-				UI.Click(UI.Find<Button>(editor, "C2Add"));
+				ParameterList(editor);
 				CustomButtonInfo info = Ok(editor);
 				Assert.Equal(CustomButtonAction.CommandWithParams, info.Action);
 				Assert.Equal("[", info.CommandPrefix);
