@@ -186,8 +186,7 @@ namespace AxUOMAPLib
             }
             // The call's result is passed back unchanged; this wrapper adds no checking of
             // sFileIndex or of the returned path.
-            System.String unionResult = ocx.GetCustomMulPath ( sFileIndex );
-            return unionResult;
+            return ocx.GetCustomMulPath ( sFileIndex );
         }
         public virtual System.Boolean SetCustomMulPath(System.Int16 sFileIndex, System.String pszFilePath) 
             {
@@ -196,8 +195,7 @@ namespace AxUOMAPLib
                 throw new AxHost.InvalidActiveXStateException( "SetCustomMulPath", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
             // Returns the control's own success flag; it does not throw when the path is rejected.
-            System.Boolean unionResult = ocx.SetCustomMulPath ( sFileIndex, pszFilePath );
-            return unionResult;
+            return ocx.SetCustomMulPath ( sFileIndex, pszFilePath );
         }
         public virtual System.Int32 GetCenterBlock() 
             {
@@ -205,8 +203,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "GetCenterBlock", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int32 unionResult = ocx.GetCenterBlock ( );
-            return unionResult;
+            return ocx.GetCenterBlock ( );
         }
         public virtual void SetClientPath(System.String pszClientPath) 
             {
@@ -226,8 +223,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "RemoveDrawRect", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Boolean unionResult = ocx.RemoveDrawRect ( x, y, width, height, mode, color );
-            return unionResult;
+            return ocx.RemoveDrawRect ( x, y, width, height, mode, color );
         }
         /// <summary>
         /// The index is the value the control returned from AddDrawRect.
@@ -238,8 +234,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "RemoveDrawRectAt", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Boolean unionResult = ocx.RemoveDrawRectAt ( index );
-            return unionResult;
+            return ocx.RemoveDrawRectAt ( index );
         }
         public virtual void RemoveDrawRects() 
             {
@@ -258,8 +253,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "AddDrawRect", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int32 unionResult = ocx.AddDrawRect ( xleft, ytop, width, height, mode, color );
-            return unionResult;
+            return ocx.AddDrawRect ( xleft, ytop, width, height, mode, color );
         }
         public virtual void RemoveDrawObjects() 
             {
@@ -275,8 +269,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "RemoveDrawObjectAt", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Boolean unionResult = ocx.RemoveDrawObjectAt ( index );
-            return unionResult;
+            return ocx.RemoveDrawObjectAt ( index );
         }
         public virtual System.Boolean RemoveDrawObject(System.Int16 x, System.Int16 y, System.Int16 type, System.Int16 size, System.Int32 color) 
             {
@@ -284,8 +277,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "RemoveDrawObject", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Boolean unionResult = ocx.RemoveDrawObject ( x, y, type, size, color );
-            return unionResult;
+            return ocx.RemoveDrawObject ( x, y, type, size, color );
         }
         /// <summary>
         /// Returns an Int32 from the control, which RemoveDrawObjectAt accepts as its index.
@@ -296,8 +288,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "AddDrawObject", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int32 unionResult = ocx.AddDrawObject ( x, y, type, size, color );
-            return unionResult;
+            return ocx.AddDrawObject ( x, y, type, size, color );
         }
         public virtual System.Int16 GetMapHeight(System.Int16 x, System.Int16 y) 
             {
@@ -305,8 +296,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "GetMapHeight", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int16 unionResult = ocx.GetMapHeight ( x, y );
-            return unionResult;
+            return ocx.GetMapHeight ( x, y );
         }
         public virtual System.Int16 MapToCtrlY(System.Int16 y) 
             {
@@ -314,8 +304,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "MapToCtrlY", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int16 unionResult = ocx.MapToCtrlY ( y );
-            return unionResult;
+            return ocx.MapToCtrlY ( y );
         }
         public virtual System.Int16 MapToCtrlX(System.Int16 x) 
             {
@@ -323,8 +312,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "MapToCtrlX", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int16 unionResult = ocx.MapToCtrlX ( x );
-            return unionResult;
+            return ocx.MapToCtrlX ( x );
         }
         public virtual System.Int16 CtrlToMapY(System.Int16 y) 
             {
@@ -332,8 +320,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "CtrlToMapY", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int16 unionResult = ocx.CtrlToMapY ( y );
-            return unionResult;
+            return ocx.CtrlToMapY ( y );
         }
         public virtual System.Int16 CtrlToMapX(System.Int16 x) 
             {
@@ -341,8 +328,7 @@ namespace AxUOMAPLib
             {
                 throw new AxHost.InvalidActiveXStateException( "CtrlToMapX", AxHost.ActiveXInvokeKind.MethodInvoke );
             }
-            System.Int16 unionResult = ocx.CtrlToMapX ( x );
-            return unionResult;
+            return ocx.CtrlToMapX ( x );
         }
         /// <summary>
         /// Writes both coordinates back through the ref parameters. The caller's starting values

@@ -343,12 +343,12 @@ namespace UOMAPLib
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint pOut = null;
+			UCOMIConnectionPoint connectionPoint = null;
 			// The connection point is looked up by this interface id. If the container has no
 			// matching point, the lookup does not yield a connection point to advise on.
 			Guid riid = new Guid(new byte[] { 0x9d, 0xf6, 0x98, 0x44, 0x3b, 0x48, 0x3e, 0x40, 0x9b, 0x1a, 0x29, 0x8b, 0xda, 0xbc, 0x54, 0x73 });
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pOut);
-			this.m_ConnectionPoint = pOut;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
+			this.m_ConnectionPoint = connectionPoint;
 			// The list is replaced on every Init, so it never holds sinks from an earlier
 			// connection.
 			this.m_aEventSinkHelpers = new ArrayList();
