@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft;
 using System.IO;
 using Microsoft.Win32;
 
@@ -60,7 +59,7 @@ namespace Box.Helpers
 		/// Shows the panel saying the configured folder is not a valid installation. Only the
 		/// parameter's type picks this overload; its value is never read.
 		/// </summary>
-		public FolderWizard(int LazyPeople)
+		public FolderWizard(int WrongFolder)
 		{
 			InitializeComponent();
 			PanelWrong.BringToFront();
@@ -72,44 +71,43 @@ namespace Box.Helpers
         /// </summary>
         public static string Get2DFolder()
         {
-            RegistryKey key1 = Registry.LocalMachine;
-            RegistryKey key2 = null;
-            string obj2 = "";
+            RegistryKey key = null;
+            string exePath = "";
             try
             {
                 // OpenSubKey returns null when the key is absent, so the GetValue call then throws
                 // and the catch below turns that into an empty result.
-                key2 = key1.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online\1.0");
-                obj2 = (string)key2.GetValue("ExePath");
-                key2.Close();
+                key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online\1.0");
+                exePath = (string)key.GetValue("ExePath");
+                key.Close();
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
                 return "";
             }
             // File.Exists returns false for a null path, which covers a key that exists without an
             // ExePath value.
-            if (!File.Exists((string)obj2))
+            if (!File.Exists(exePath))
             {
                 return "";
             }
-            string text1 = null;
+            string folder = null;
             try
             {
-                text1 = Path.GetDirectoryName((string)obj2);
+                folder = Path.GetDirectoryName(exePath);
             }
             catch
             {
             }
-            if (text1 != null)
+            if (folder != null)
             {
                 // Adds the separator only when it is missing, so callers can always append a file
                 // name directly.
-                if (text1.EndsWith(@"\"))
+                if (folder.EndsWith(@"\"))
                 {
-                    return text1;
+                    return folder;
                 }
-                return (text1 + @"\");
+                return (folder + @"\");
             }
             return "";
         }
@@ -118,38 +116,37 @@ namespace Box.Helpers
         /// </summary>
         public static string Get3DFolder()
         {
-            RegistryKey key1 = Registry.LocalMachine;
-            RegistryKey key2 = null;
-            string obj2 = "";
+            RegistryKey key = null;
+            string exePath = "";
             try
             {
-                key2 = key1.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online Third Dawn\1.0");
-                obj2 = (string)key2.GetValue("ExePath");
-                key2.Close();
+                key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Origin Worlds Online\Ultima Online Third Dawn\1.0");
+                exePath = (string)key.GetValue("ExePath");
+                key.Close();
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
                 return "";
             }
-            if (!File.Exists((string)obj2))
+            if (!File.Exists(exePath))
             {
                 return "";
             }
-            string text1 = null;
+            string folder = null;
             try
             {
-                text1 = Path.GetDirectoryName((string)obj2);
+                folder = Path.GetDirectoryName(exePath);
             }
             catch
             {
             }
-            if (text1 != null)
+            if (folder != null)
             {
-                if (text1.EndsWith(@"\"))
+                if (folder.EndsWith(@"\"))
                 {
-                    return text1;
+                    return folder;
                 }
-                return (text1 + @"\");
+                return (folder + @"\");
             }
             return "";
         }		
@@ -165,13 +162,13 @@ namespace Box.Helpers
 			CurrentFolder.Text=CurrentUOFolder;
 			
 			//Get suggestions
-			string FolderSug1 = Get2DFolder();
-			string FolderSug2 = Get3DFolder();
+			string Folder2D = Get2DFolder();
+			string Folder3D = Get3DFolder();
 			
 			//See if 2D is installed
-			if (FolderSug1.Length>0)
+			if (Folder2D.Length>0)
 			{
-				Suggest2DPath.Text = FolderSug1;
+				Suggest2DPath.Text = Folder2D;
 				// A suggestion button is enabled only when its path was found, so the "Not
 				// installed" text can never become the selection.
 				Suggest2D.Enabled = true;
@@ -182,9 +179,9 @@ namespace Box.Helpers
 			}
 
 			//See if 3D is installed
-			if (FolderSug2.Length>0)
+			if (Folder3D.Length>0)
 			{
-				Suggest3DPath.Text = FolderSug2;
+				Suggest3DPath.Text = Folder3D;
 				Suggest3D.Enabled = true;
 			}
 			else
@@ -365,7 +362,7 @@ namespace Box.Helpers
 			this.button2.Size = new System.Drawing.Size(344, 23);
 			this.button2.TabIndex = 2;
 			this.button2.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.button2.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// NoneCustomPath
 			// 
@@ -411,7 +408,7 @@ namespace Box.Helpers
 			this.button1.Size = new System.Drawing.Size(344, 23);
 			this.button1.TabIndex = 3;
 			this.button1.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button1.Click += new System.EventHandler(this.button2_Click);
+			this.button1.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// groupBox1
 			// 
@@ -507,7 +504,7 @@ namespace Box.Helpers
 			this.button3.Size = new System.Drawing.Size(344, 23);
 			this.button3.TabIndex = 4;
 			this.button3.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button3.Click += new System.EventHandler(this.button2_Click);
+			this.button3.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// NewFolder
 			// 
@@ -520,7 +517,7 @@ namespace Box.Helpers
 			this.NewFolder.TabStop = true;
 			this.NewFolder.Text = "Click to select a new folder";
 			this.NewFolder.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.NewFolder.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.NewFolder.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.NewFolder_LinkClicked);
 			// 
 			// label4
 			// 
@@ -650,10 +647,10 @@ namespace Box.Helpers
 		}
 
 		/// <summary>
-		/// Also wired to button1 and button3. It sets the "none" result and closes with OK in one
-		/// step.
+		/// Wired to button1, button2 and button3, the "isn't installed" button of each panel. It
+		/// sets the "none" result and closes with OK in one step.
 		/// </summary>
-		private void button2_Click(object sender, System.EventArgs e)
+		private void NoGameData_Click(object sender, System.EventArgs e)
 		{
 			selectedPath= "none";
 			DialogResult = DialogResult.OK;
@@ -681,7 +678,7 @@ namespace Box.Helpers
 			CurrentFolder.Text = selectedPath;
 		}		
 
-		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void NewFolder_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			if ( BrowseFolder.ShowDialog() == DialogResult.OK )
 			{
