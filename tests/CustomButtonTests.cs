@@ -102,7 +102,7 @@ namespace Box.Tests
 
 		static CustomButtonInfo Ok(ButtonEditor editor)
 		{
-			UI.Click(UI.Find<Button>(editor, "button2"));
+			UI.Click(UI.Find<Button>(editor, "ButtonOK"));
 			Assert.Equal(DialogResult.OK, editor.DialogResult);
 			return editor.Preview.Info;
 		}
@@ -112,7 +112,7 @@ namespace Box.Tests
 		/// </summary>
 		static void ParameterList(ButtonEditor editor)
 		{
-			UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
+			UI.Find<RadioButton>(editor, "RadioCommandWithParams").Checked = true;
 			UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
 			UI.Find<TextBox>(editor, "C2L1Text").Text = "Fel";
 			UI.Find<TextBox>(editor, "C2L1Command").Text = "felucca";
@@ -141,7 +141,7 @@ namespace Box.Tests
 			}
 			using (ButtonEditor editor = Editor("["))
 			{
-				UI.Find<RadioButton>(editor, "radioButton3").Checked = true;
+				UI.Find<RadioButton>(editor, "RadioMenu").Checked = true;
 				UI.Find<TextBox>(editor, "C3Caption").Text = "Tools";
 				UI.Find<TextBox>(editor, "C3L1Text").Text = "Hue";
 				UI.Find<CheckBox>(editor, "C3L1Submenu").Checked = true;
@@ -150,7 +150,7 @@ namespace Box.Tests
 				UI.Find<TextBox>(editor, "C3L2Command").Text = "[hue 33";
 				UI.Click(UI.Find<Button>(editor, "C3L2Add"));
 				UI.Find<TextBox>(editor, "C3L1Text").Text = "Hues";
-				UI.Click(UI.Find<Button>(editor, "button8"));
+				UI.Click(UI.Find<Button>(editor, "C3L1Modify"));
 				CustomButtonInfo info = Ok(editor);
 				Assert.Equal(CustomButtonAction.Menu, info.Action);
 				CustomButtonMenuItem hue = (CustomButtonMenuItem)info.MenuItems[0];
@@ -176,7 +176,7 @@ namespace Box.Tests
 			}
 			using (ButtonEditor editor = Editor("["))
 			{
-				UI.Find<RadioButton>(editor, "radioButton2").Checked = true;
+				UI.Find<RadioButton>(editor, "RadioCommandWithParams").Checked = true;
 				UI.Type(UI.Find<TextBox>(editor, "C2Caption"), "Map");
 				UI.Find<TextBox>(editor, "C2Command").Text = "";
 				UI.Find<TextBox>(editor, "C2Caption").Text = "Maps";

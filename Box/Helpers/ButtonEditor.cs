@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using System.Runtime.Remoting;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -15,18 +14,18 @@ namespace Box.Helpers
 		private CustomButtonInfo Info1;
 		private CustomButtonInfo Info2;
 		private CustomButtonInfo Info3;
-		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button ButtonCancel;
+		private System.Windows.Forms.Button ButtonOK;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Button button3;
-		private System.Windows.Forms.Button button4;
+		private System.Windows.Forms.Button ButtonForeColor;
+		private System.Windows.Forms.Button ButtonBackColor;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.Label ForePreview;
 		private System.Windows.Forms.Label BackPreview;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.RadioButton radioButton1;
-		private System.Windows.Forms.RadioButton radioButton2;
-		private System.Windows.Forms.RadioButton radioButton3;
+		private System.Windows.Forms.RadioButton RadioSingleCommand;
+		private System.Windows.Forms.RadioButton RadioCommandWithParams;
+		private System.Windows.Forms.RadioButton RadioMenu;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
@@ -70,18 +69,18 @@ namespace Box.Helpers
 		private System.Windows.Forms.Button ForeDefault;
 		private System.Windows.Forms.Button BackDefault;
 		private System.Windows.Forms.Panel Case2;
-		private System.Windows.Forms.Button button5;
+		private System.Windows.Forms.Button C2L1SameAsText;
 		private System.Windows.Forms.ListBox C2Menu;
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label label13;
-		private System.Windows.Forms.Button button6;
+		private System.Windows.Forms.Button C2Modify;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.Button C3L2SameAsText;
 		private System.Windows.Forms.Button C3L1SameAsText;
-		private System.Windows.Forms.Button button7;
-		private System.Windows.Forms.Button button8;
+		private System.Windows.Forms.Button C3L2Modify;
+		private System.Windows.Forms.Button C3L1Modify;
 		private System.Windows.Forms.Button ButtonExport;
 		private System.Windows.Forms.SaveFileDialog SaveFile;
 		private System.Windows.Forms.OpenFileDialog OpenFile;
@@ -108,7 +107,7 @@ namespace Box.Helpers
 			Info3.CommandPrefix=prefix;
 			Preview.TestMode=true;
 			Case1.BringToFront();
-			radioButton1.Checked=true;
+			RadioSingleCommand.Checked=true;
 		}
 
 		/// <summary>
@@ -153,12 +152,12 @@ namespace Box.Helpers
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ButtonEditor));
-			this.button1 = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
+			this.ButtonCancel = new System.Windows.Forms.Button();
+			this.ButtonOK = new System.Windows.Forms.Button();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.Preview = new Box.Helpers.CustomButton();
-			this.button3 = new System.Windows.Forms.Button();
-			this.button4 = new System.Windows.Forms.Button();
+			this.ButtonForeColor = new System.Windows.Forms.Button();
+			this.ButtonBackColor = new System.Windows.Forms.Button();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.BackDefault = new System.Windows.Forms.Button();
 			this.ForeDefault = new System.Windows.Forms.Button();
@@ -166,12 +165,12 @@ namespace Box.Helpers
 			this.ForePreview = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.ButtonConfig = new System.Windows.Forms.GroupBox();
-			this.radioButton3 = new System.Windows.Forms.RadioButton();
-			this.radioButton2 = new System.Windows.Forms.RadioButton();
-			this.radioButton1 = new System.Windows.Forms.RadioButton();
+			this.RadioMenu = new System.Windows.Forms.RadioButton();
+			this.RadioCommandWithParams = new System.Windows.Forms.RadioButton();
+			this.RadioSingleCommand = new System.Windows.Forms.RadioButton();
 			this.Case3 = new System.Windows.Forms.Panel();
-			this.button8 = new System.Windows.Forms.Button();
-			this.button7 = new System.Windows.Forms.Button();
+			this.C3L1Modify = new System.Windows.Forms.Button();
+			this.C3L2Modify = new System.Windows.Forms.Button();
 			this.label14 = new System.Windows.Forms.Label();
 			this.C3L2SameAsText = new System.Windows.Forms.Button();
 			this.label11 = new System.Windows.Forms.Label();
@@ -199,7 +198,7 @@ namespace Box.Helpers
 			this.C3L2Command = new System.Windows.Forms.TextBox();
 			this.label15 = new System.Windows.Forms.Label();
 			this.Case2 = new System.Windows.Forms.Panel();
-			this.button6 = new System.Windows.Forms.Button();
+			this.C2Modify = new System.Windows.Forms.Button();
 			this.label13 = new System.Windows.Forms.Label();
 			this.label12 = new System.Windows.Forms.Label();
 			this.C2Down = new System.Windows.Forms.Button();
@@ -213,7 +212,7 @@ namespace Box.Helpers
 			this.label5 = new System.Windows.Forms.Label();
 			this.C2Command = new System.Windows.Forms.TextBox();
 			this.C2Caption = new System.Windows.Forms.TextBox();
-			this.button5 = new System.Windows.Forms.Button();
+			this.C2L1SameAsText = new System.Windows.Forms.Button();
 			this.C2L1Command = new System.Windows.Forms.TextBox();
 			this.Case1 = new System.Windows.Forms.Panel();
 			this.label3 = new System.Windows.Forms.Label();
@@ -233,25 +232,25 @@ namespace Box.Helpers
 			this.Case1.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// button1
+			// ButtonCancel
 			// 
-			this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button1.Location = new System.Drawing.Point(520, 48);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(72, 24);
-			this.button1.TabIndex = 2;
-			this.button1.Text = "Cancel";
+			this.ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ButtonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.ButtonCancel.Location = new System.Drawing.Point(520, 48);
+			this.ButtonCancel.Name = "ButtonCancel";
+			this.ButtonCancel.Size = new System.Drawing.Size(72, 24);
+			this.ButtonCancel.TabIndex = 2;
+			this.ButtonCancel.Text = "Cancel";
 			// 
-			// button2
+			// ButtonOK
 			// 
-			this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button2.Location = new System.Drawing.Point(520, 16);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(72, 24);
-			this.button2.TabIndex = 3;
-			this.button2.Text = "Ok";
+			this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.ButtonOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.ButtonOK.Location = new System.Drawing.Point(520, 16);
+			this.ButtonOK.Name = "ButtonOK";
+			this.ButtonOK.Size = new System.Drawing.Size(72, 24);
+			this.ButtonOK.TabIndex = 3;
+			this.ButtonOK.Text = "Ok";
 			// 
 			// groupBox1
 			// 
@@ -272,25 +271,25 @@ namespace Box.Helpers
 			this.Preview.Text = "Preview";
 			this.Preview.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Preview_MouseDown);
 			// 
-			// button3
+			// ButtonForeColor
 			// 
-			this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button3.Location = new System.Drawing.Point(8, 16);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(104, 20);
-			this.button3.TabIndex = 23;
-			this.button3.Text = "Text Color";
-			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.ButtonForeColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.ButtonForeColor.Location = new System.Drawing.Point(8, 16);
+			this.ButtonForeColor.Name = "ButtonForeColor";
+			this.ButtonForeColor.Size = new System.Drawing.Size(104, 20);
+			this.ButtonForeColor.TabIndex = 23;
+			this.ButtonForeColor.Text = "Text Color";
+			this.ButtonForeColor.Click += new System.EventHandler(this.ButtonForeColor_Click);
 			// 
-			// button4
+			// ButtonBackColor
 			// 
-			this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button4.Location = new System.Drawing.Point(8, 40);
-			this.button4.Name = "button4";
-			this.button4.Size = new System.Drawing.Size(104, 20);
-			this.button4.TabIndex = 24;
-			this.button4.Text = "Background Color";
-			this.button4.Click += new System.EventHandler(this.button4_Click);
+			this.ButtonBackColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.ButtonBackColor.Location = new System.Drawing.Point(8, 40);
+			this.ButtonBackColor.Name = "ButtonBackColor";
+			this.ButtonBackColor.Size = new System.Drawing.Size(104, 20);
+			this.ButtonBackColor.TabIndex = 24;
+			this.ButtonBackColor.Text = "Background Color";
+			this.ButtonBackColor.Click += new System.EventHandler(this.ButtonBackColor_Click);
 			// 
 			// groupBox2
 			// 
@@ -298,8 +297,8 @@ namespace Box.Helpers
 			this.groupBox2.Controls.Add(this.ForeDefault);
 			this.groupBox2.Controls.Add(this.BackPreview);
 			this.groupBox2.Controls.Add(this.ForePreview);
-			this.groupBox2.Controls.Add(this.button3);
-			this.groupBox2.Controls.Add(this.button4);
+			this.groupBox2.Controls.Add(this.ButtonForeColor);
+			this.groupBox2.Controls.Add(this.ButtonBackColor);
 			this.groupBox2.Location = new System.Drawing.Point(8, 8);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(320, 64);
@@ -355,9 +354,9 @@ namespace Box.Helpers
 			// 
 			// ButtonConfig
 			// 
-			this.ButtonConfig.Controls.Add(this.radioButton3);
-			this.ButtonConfig.Controls.Add(this.radioButton2);
-			this.ButtonConfig.Controls.Add(this.radioButton1);
+			this.ButtonConfig.Controls.Add(this.RadioMenu);
+			this.ButtonConfig.Controls.Add(this.RadioCommandWithParams);
+			this.ButtonConfig.Controls.Add(this.RadioSingleCommand);
 			this.ButtonConfig.Controls.Add(this.label1);
 			this.ButtonConfig.Controls.Add(this.Case3);
 			this.ButtonConfig.Controls.Add(this.Case2);
@@ -369,41 +368,41 @@ namespace Box.Helpers
 			this.ButtonConfig.TabStop = false;
 			this.ButtonConfig.Text = "Button configuration";
 			// 
-			// radioButton3
+			// RadioMenu
 			// 
-			this.radioButton3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.radioButton3.Location = new System.Drawing.Point(40, 96);
-			this.radioButton3.Name = "radioButton3";
-			this.radioButton3.Size = new System.Drawing.Size(456, 24);
-			this.radioButton3.TabIndex = 29;
-			this.radioButton3.Text = "Bring up a fully configurable menu";
-			this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+			this.RadioMenu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.RadioMenu.Location = new System.Drawing.Point(40, 96);
+			this.RadioMenu.Name = "RadioMenu";
+			this.RadioMenu.Size = new System.Drawing.Size(456, 24);
+			this.RadioMenu.TabIndex = 29;
+			this.RadioMenu.Text = "Bring up a fully configurable menu";
+			this.RadioMenu.CheckedChanged += new System.EventHandler(this.RadioMenu_CheckedChanged);
 			// 
-			// radioButton2
+			// RadioCommandWithParams
 			// 
-			this.radioButton2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.radioButton2.Location = new System.Drawing.Point(40, 56);
-			this.radioButton2.Name = "radioButton2";
-			this.radioButton2.Size = new System.Drawing.Size(528, 40);
-			this.radioButton2.TabIndex = 28;
-			this.radioButton2.Text = "Send a command followed by a parameter chosen from a list ( example: [set map fel" +
+			this.RadioCommandWithParams.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.RadioCommandWithParams.Location = new System.Drawing.Point(40, 56);
+			this.RadioCommandWithParams.Name = "RadioCommandWithParams";
+			this.RadioCommandWithParams.Size = new System.Drawing.Size(528, 40);
+			this.RadioCommandWithParams.TabIndex = 28;
+			this.RadioCommandWithParams.Text = "Send a command followed by a parameter chosen from a list ( example: [set map fel" +
 				"ucca / ilshenar / malas / trammel)";
-			this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.RadioCommandWithParams.CheckedChanged += new System.EventHandler(this.RadioCommandWithParams_CheckedChanged);
 			// 
-			// radioButton1
+			// RadioSingleCommand
 			// 
-			this.radioButton1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.radioButton1.Location = new System.Drawing.Point(40, 32);
-			this.radioButton1.Name = "radioButton1";
-			this.radioButton1.Size = new System.Drawing.Size(184, 24);
-			this.radioButton1.TabIndex = 27;
-			this.radioButton1.Text = "Send a single command to UO";
-			this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.RadioSingleCommand.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.RadioSingleCommand.Location = new System.Drawing.Point(40, 32);
+			this.RadioSingleCommand.Name = "RadioSingleCommand";
+			this.RadioSingleCommand.Size = new System.Drawing.Size(184, 24);
+			this.RadioSingleCommand.TabIndex = 27;
+			this.RadioSingleCommand.Text = "Send a single command to UO";
+			this.RadioSingleCommand.CheckedChanged += new System.EventHandler(this.RadioSingleCommand_CheckedChanged);
 			// 
 			// Case3
 			// 
-			this.Case3.Controls.Add(this.button8);
-			this.Case3.Controls.Add(this.button7);
+			this.Case3.Controls.Add(this.C3L1Modify);
+			this.Case3.Controls.Add(this.C3L2Modify);
 			this.Case3.Controls.Add(this.label14);
 			this.Case3.Controls.Add(this.C3L2SameAsText);
 			this.Case3.Controls.Add(this.label11);
@@ -435,25 +434,25 @@ namespace Box.Helpers
 			this.Case3.Size = new System.Drawing.Size(568, 240);
 			this.Case3.TabIndex = 31;
 			// 
-			// button8
+			// C3L1Modify
 			// 
-			this.button8.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button8.Location = new System.Drawing.Point(128, 216);
-			this.button8.Name = "button8";
-			this.button8.Size = new System.Drawing.Size(152, 20);
-			this.button8.TabIndex = 9;
-			this.button8.Text = "Modify";
-			this.button8.Click += new System.EventHandler(this.button8_Click);
+			this.C3L1Modify.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.C3L1Modify.Location = new System.Drawing.Point(128, 216);
+			this.C3L1Modify.Name = "C3L1Modify";
+			this.C3L1Modify.Size = new System.Drawing.Size(152, 20);
+			this.C3L1Modify.TabIndex = 9;
+			this.C3L1Modify.Text = "Modify";
+			this.C3L1Modify.Click += new System.EventHandler(this.C3L1Modify_Click);
 			// 
-			// button7
+			// C3L2Modify
 			// 
-			this.button7.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button7.Location = new System.Drawing.Point(408, 168);
-			this.button7.Name = "button7";
-			this.button7.Size = new System.Drawing.Size(152, 20);
-			this.button7.TabIndex = 15;
-			this.button7.Text = "Modify";
-			this.button7.Click += new System.EventHandler(this.button7_Click);
+			this.C3L2Modify.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.C3L2Modify.Location = new System.Drawing.Point(408, 168);
+			this.C3L2Modify.Name = "C3L2Modify";
+			this.C3L2Modify.Size = new System.Drawing.Size(152, 20);
+			this.C3L2Modify.TabIndex = 15;
+			this.C3L2Modify.Text = "Modify";
+			this.C3L2Modify.Click += new System.EventHandler(this.C3L2Modify_Click);
 			// 
 			// label14
 			// 
@@ -701,7 +700,7 @@ namespace Box.Helpers
 			// 
 			// Case2
 			// 
-			this.Case2.Controls.Add(this.button6);
+			this.Case2.Controls.Add(this.C2Modify);
 			this.Case2.Controls.Add(this.label13);
 			this.Case2.Controls.Add(this.label12);
 			this.Case2.Controls.Add(this.C2Down);
@@ -715,22 +714,22 @@ namespace Box.Helpers
 			this.Case2.Controls.Add(this.label5);
 			this.Case2.Controls.Add(this.C2Command);
 			this.Case2.Controls.Add(this.C2Caption);
-			this.Case2.Controls.Add(this.button5);
+			this.Case2.Controls.Add(this.C2L1SameAsText);
 			this.Case2.Controls.Add(this.C2L1Command);
 			this.Case2.Location = new System.Drawing.Point(8, 128);
 			this.Case2.Name = "Case2";
 			this.Case2.Size = new System.Drawing.Size(568, 240);
 			this.Case2.TabIndex = 32;
 			// 
-			// button6
+			// C2Modify
 			// 
-			this.button6.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button6.Location = new System.Drawing.Point(136, 208);
-			this.button6.Name = "button6";
-			this.button6.Size = new System.Drawing.Size(120, 24);
-			this.button6.TabIndex = 7;
-			this.button6.Text = "Modify Selected Item";
-			this.button6.Click += new System.EventHandler(this.button6_Click);
+			this.C2Modify.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.C2Modify.Location = new System.Drawing.Point(136, 208);
+			this.C2Modify.Name = "C2Modify";
+			this.C2Modify.Size = new System.Drawing.Size(120, 24);
+			this.C2Modify.TabIndex = 7;
+			this.C2Modify.Text = "Modify Selected Item";
+			this.C2Modify.Click += new System.EventHandler(this.C2Modify_Click);
 			// 
 			// label13
 			// 
@@ -854,15 +853,15 @@ namespace Box.Helpers
 			this.C2Caption.Text = "";
 			this.C2Caption.TextChanged += new System.EventHandler(this.C2Caption_TextChanged);
 			// 
-			// button5
+			// C2L1SameAsText
 			// 
-			this.button5.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.button5.Location = new System.Drawing.Point(264, 72);
-			this.button5.Name = "button5";
-			this.button5.Size = new System.Drawing.Size(112, 23);
-			this.button5.TabIndex = 3;
-			this.button5.Text = "Copy to command";
-			this.button5.Click += new System.EventHandler(this.button5_Click);
+			this.C2L1SameAsText.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.C2L1SameAsText.Location = new System.Drawing.Point(264, 72);
+			this.C2L1SameAsText.Name = "C2L1SameAsText";
+			this.C2L1SameAsText.Size = new System.Drawing.Size(112, 23);
+			this.C2L1SameAsText.TabIndex = 3;
+			this.C2L1SameAsText.Text = "Copy to command";
+			this.C2L1SameAsText.Click += new System.EventHandler(this.C2L1SameAsText_Click);
 			// 
 			// C2L1Command
 			// 
@@ -951,8 +950,8 @@ namespace Box.Helpers
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.ButtonConfig);
 			this.Controls.Add(this.groupBox1);
-			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.ButtonOK);
+			this.Controls.Add(this.ButtonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
 			this.Name = "ButtonEditor";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -968,7 +967,7 @@ namespace Box.Helpers
 		}
 		#endregion
 
-		private void button3_Click(object sender, System.EventArgs e)
+		private void ButtonForeColor_Click(object sender, System.EventArgs e)
 		{
 			ColorChooser.Color=ForePreview.BackColor;
 			if ( ColorChooser.ShowDialog() == DialogResult.OK )
@@ -984,7 +983,7 @@ namespace Box.Helpers
 			}
 		}
 
-		private void button4_Click(object sender, System.EventArgs e)
+		private void ButtonBackColor_Click(object sender, System.EventArgs e)
 		{
 			ColorChooser.Color=BackPreview.BackColor;
 			if ( ColorChooser.ShowDialog() == DialogResult.OK )
@@ -1022,9 +1021,9 @@ namespace Box.Helpers
 		{
 		}
 
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+		private void RadioSingleCommand_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if ( radioButton1.Checked )
+			if ( RadioSingleCommand.Checked )
 			{
 				Preview.Info=Info1;
 				Case1.BringToFront();
@@ -1032,9 +1031,9 @@ namespace Box.Helpers
 			}
 		}
 
-		private void radioButton2_CheckedChanged(object sender, System.EventArgs e)
+		private void RadioCommandWithParams_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if ( radioButton2.Checked )
+			if ( RadioCommandWithParams.Checked )
 			{
 				Preview.Info=Info2;
 				Case2.BringToFront();
@@ -1042,9 +1041,9 @@ namespace Box.Helpers
 			}
 		}
 
-		private void radioButton3_CheckedChanged(object sender, System.EventArgs e)
+		private void RadioMenu_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if ( radioButton3.Checked )
+			if ( RadioMenu.Checked )
 			{
 				Preview.Info=Info3;
 				Case3.BringToFront();
@@ -1201,7 +1200,7 @@ namespace Box.Helpers
 			}
 		}
 
-		private void button5_Click(object sender, System.EventArgs e)
+		private void C2L1SameAsText_Click(object sender, System.EventArgs e)
 		{
 			C2L1Command.Text=C2L1Text.Text;
 		}
@@ -1256,7 +1255,7 @@ namespace Box.Helpers
 			C2Menu_SelectedIndexChanged(sender,e);
 		}
 
-		private void button6_Click(object sender, System.EventArgs e)
+		private void C2Modify_Click(object sender, System.EventArgs e)
 		{
 			int index=C2Menu.SelectedIndex;
 			if ( index==-1 ) return;
@@ -1463,7 +1462,7 @@ namespace Box.Helpers
 			C3L2Command.Text=item.Command;
 		}
 
-		private void button8_Click(object sender, System.EventArgs e)
+		private void C3L1Modify_Click(object sender, System.EventArgs e)
 		{
 			int index=C3Level1.SelectedIndex;
 			if ( index==-1 )
@@ -1575,7 +1574,7 @@ namespace Box.Helpers
 					C1Caption.Text=Info1.Caption;
 					ClearCase2();
 					ClearCase3();
-					radioButton1.Checked=true;
+					RadioSingleCommand.Checked=true;
 					break;
 				case CustomButtonAction.CommandWithParams: 
 					Info1=new CustomButtonInfo();
@@ -1598,7 +1597,7 @@ namespace Box.Helpers
 						C2Menu.SelectedIndex=0;
 					ClearCase1();
 					ClearCase3();
-					radioButton2.Checked=true;
+					RadioCommandWithParams.Checked=true;
 					break;
 				case CustomButtonAction.Menu:
 					Info1=new CustomButtonInfo();
@@ -1626,7 +1625,7 @@ namespace Box.Helpers
 					ClearCase2();
 					// Setting the radio button runs its handler, which points the preview at the
 					// matching info and brings the right panel to the front.
-					radioButton3.Checked=true;
+					RadioMenu.Checked=true;
 					break;
 			}
 			Updating=false;
@@ -1665,7 +1664,7 @@ namespace Box.Helpers
 			}
 		}
 
-		private void button7_Click(object sender, System.EventArgs e)
+		private void C3L2Modify_Click(object sender, System.EventArgs e)
 		{
 			int index=C3Level1.SelectedIndex;
 			int index2=C3Level2.SelectedIndex;
@@ -1691,7 +1690,7 @@ namespace Box.Helpers
 			// Covers both no selection (-1) and the first item (0).
 			if ( index<1 ) return;
 			string bak=(string)C3Level1.SelectedItem;
-			C3Level1.Items[index]=(string)C3Level1.Items[index-1];
+			C3Level1.Items[index]=C3Level1.Items[index-1];
 			C3Level1.Items[index-1]=bak;
 			Info3.MoveMenuItem(true,index,-1);
 			Preview.Info=Info3;
@@ -1706,7 +1705,7 @@ namespace Box.Helpers
 			int index=C3Level1.SelectedIndex;
 			if ( index==-1 || index==C3Level1.Items.Count-1) return;
 			string bak=(string)C3Level1.SelectedItem;
-			C3Level1.Items[index]=(string)C3Level1.Items[index+1];
+			C3Level1.Items[index]=C3Level1.Items[index+1];
 			C3Level1.Items[index+1]=bak;
 			Info3.MoveMenuItem(false,index,-1);
 			Preview.Info=Info3;
