@@ -22,7 +22,7 @@ namespace Box.Helpers
 		private System.Windows.Forms.RadioButton RadioCustom;
 		private System.Windows.Forms.Panel PanelNone;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button NoneNoGameData;
 		private System.Windows.Forms.LinkLabel NoneCustomPath;
 		private System.Windows.Forms.Button ButtonOK;
 		private System.Windows.Forms.Panel PanelWizard;
@@ -32,11 +32,11 @@ namespace Box.Helpers
 		private System.Windows.Forms.Button Suggest3D;
 		private System.Windows.Forms.Label Suggest2DPath;
 		private System.Windows.Forms.Label Suggest3DPath;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button WizardNoGameData;
 		private System.Windows.Forms.LinkLabel CurrentFolder;
 		private System.Windows.Forms.Panel PanelWrong;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.Button WrongNoGameData;
 		private System.Windows.Forms.LinkLabel NewFolder;
 		private string selectedPath = "";
 		/// <summary>
@@ -236,11 +236,11 @@ namespace Box.Helpers
 			this.ButtonOK = new System.Windows.Forms.Button();
 			this.BrowseFolder = new System.Windows.Forms.FolderBrowserDialog();
 			this.PanelNone = new System.Windows.Forms.Panel();
-			this.button2 = new System.Windows.Forms.Button();
+			this.NoneNoGameData = new System.Windows.Forms.Button();
 			this.NoneCustomPath = new System.Windows.Forms.LinkLabel();
 			this.label2 = new System.Windows.Forms.Label();
 			this.PanelWizard = new System.Windows.Forms.Panel();
-			this.button1 = new System.Windows.Forms.Button();
+			this.WizardNoGameData = new System.Windows.Forms.Button();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.Suggest3DPath = new System.Windows.Forms.Label();
 			this.Suggest2DPath = new System.Windows.Forms.Label();
@@ -249,7 +249,7 @@ namespace Box.Helpers
 			this.CurrentFolder = new System.Windows.Forms.LinkLabel();
 			this.label3 = new System.Windows.Forms.Label();
 			this.PanelWrong = new System.Windows.Forms.Panel();
-			this.button3 = new System.Windows.Forms.Button();
+			this.WrongNoGameData = new System.Windows.Forms.Button();
 			this.NewFolder = new System.Windows.Forms.LinkLabel();
 			this.label4 = new System.Windows.Forms.Label();
 			this.PanelChoice.SuspendLayout();
@@ -346,7 +346,7 @@ namespace Box.Helpers
 			// PanelNone
 			// 
 			this.PanelNone.Controls.AddRange(new System.Windows.Forms.Control[] {
-																					this.button2,
+																					this.NoneNoGameData,
 																					this.NoneCustomPath,
 																					this.label2});
 			this.PanelNone.Location = new System.Drawing.Point(8, 8);
@@ -354,15 +354,15 @@ namespace Box.Helpers
 			this.PanelNone.Size = new System.Drawing.Size(360, 160);
 			this.PanelNone.TabIndex = 5;
 			// 
-			// button2
+			// NoneNoGameData
 			// 
-			this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.button2.Location = new System.Drawing.Point(8, 128);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(344, 23);
-			this.button2.TabIndex = 2;
-			this.button2.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button2.Click += new System.EventHandler(this.NoGameData_Click);
+			this.NoneNoGameData.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.NoneNoGameData.Location = new System.Drawing.Point(8, 128);
+			this.NoneNoGameData.Name = "NoneNoGameData";
+			this.NoneNoGameData.Size = new System.Drawing.Size(344, 23);
+			this.NoneNoGameData.TabIndex = 2;
+			this.NoneNoGameData.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
+			this.NoneNoGameData.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// NoneCustomPath
 			// 
@@ -391,7 +391,7 @@ namespace Box.Helpers
 			// PanelWizard
 			// 
 			this.PanelWizard.Controls.AddRange(new System.Windows.Forms.Control[] {
-																					  this.button1,
+																					  this.WizardNoGameData,
 																					  this.groupBox1,
 																					  this.CurrentFolder,
 																					  this.label3});
@@ -400,15 +400,15 @@ namespace Box.Helpers
 			this.PanelWizard.Size = new System.Drawing.Size(360, 160);
 			this.PanelWizard.TabIndex = 6;
 			// 
-			// button1
+			// WizardNoGameData
 			// 
-			this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.button1.Location = new System.Drawing.Point(8, 132);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(344, 23);
-			this.button1.TabIndex = 3;
-			this.button1.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button1.Click += new System.EventHandler(this.NoGameData_Click);
+			this.WizardNoGameData.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.WizardNoGameData.Location = new System.Drawing.Point(8, 132);
+			this.WizardNoGameData.Name = "WizardNoGameData";
+			this.WizardNoGameData.Size = new System.Drawing.Size(344, 23);
+			this.WizardNoGameData.TabIndex = 3;
+			this.WizardNoGameData.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
+			this.WizardNoGameData.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// groupBox1
 			// 
@@ -488,7 +488,7 @@ namespace Box.Helpers
 			// PanelWrong
 			// 
 			this.PanelWrong.Controls.AddRange(new System.Windows.Forms.Control[] {
-																					  this.button3,
+																					  this.WrongNoGameData,
 																					  this.NewFolder,
 																					  this.label4});
 			this.PanelWrong.Location = new System.Drawing.Point(8, 8);
@@ -496,15 +496,15 @@ namespace Box.Helpers
 			this.PanelWrong.Size = new System.Drawing.Size(360, 160);
 			this.PanelWrong.TabIndex = 7;
 			// 
-			// button3
+			// WrongNoGameData
 			// 
-			this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.button3.Location = new System.Drawing.Point(8, 120);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(344, 23);
-			this.button3.TabIndex = 4;
-			this.button3.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
-			this.button3.Click += new System.EventHandler(this.NoGameData_Click);
+			this.WrongNoGameData.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.WrongNoGameData.Location = new System.Drawing.Point(8, 120);
+			this.WrongNoGameData.Name = "WrongNoGameData";
+			this.WrongNoGameData.Size = new System.Drawing.Size(344, 23);
+			this.WrongNoGameData.TabIndex = 4;
+			this.WrongNoGameData.Text = "Ultima Online isn\'t installed (Don\'t read game data)";
+			this.WrongNoGameData.Click += new System.EventHandler(this.NoGameData_Click);
 			// 
 			// NewFolder
 			// 
@@ -647,8 +647,8 @@ namespace Box.Helpers
 		}
 
 		/// <summary>
-		/// Wired to button1, button2 and button3, the "isn't installed" button of each panel. It
-		/// sets the "none" result and closes with OK in one step.
+		/// Wired to the "isn't installed" button of three panels: WizardNoGameData, NoneNoGameData
+		/// and WrongNoGameData. It sets the "none" result and closes with OK in one step.
 		/// </summary>
 		private void NoGameData_Click(object sender, System.EventArgs e)
 		{

@@ -16,8 +16,8 @@ namespace Box.Helpers
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.ListBox Active;
 		private System.Windows.Forms.ListBox Hidden;
-		private System.Windows.Forms.Button button5;
-		private System.Windows.Forms.Button button6;
+		private System.Windows.Forms.Button ButtonOK;
+		private System.Windows.Forms.Button ButtonCancel;
 		private System.Windows.Forms.Button ButtonMakeActive;
 		private System.Windows.Forms.Button ButtonMakeHidden;
 		private System.Windows.Forms.Button ButtonUp;
@@ -75,8 +75,8 @@ namespace Box.Helpers
 			this.ButtonMakeHidden = new System.Windows.Forms.Button();
 			this.ButtonUp = new System.Windows.Forms.Button();
 			this.ButtonDown = new System.Windows.Forms.Button();
-			this.button5 = new System.Windows.Forms.Button();
-			this.button6 = new System.Windows.Forms.Button();
+			this.ButtonOK = new System.Windows.Forms.Button();
+			this.ButtonCancel = new System.Windows.Forms.Button();
 			this.TestTab = new System.Windows.Forms.TabControl();
 			this.CheckVertTabsLeft = new System.Windows.Forms.CheckBox();
 			this.SuspendLayout();
@@ -155,23 +155,23 @@ namespace Box.Helpers
 			this.ButtonDown.TabIndex = 8;
 			this.ButtonDown.Click += new System.EventHandler(this.ButtonDown_Click);
 			// 
-			// button5
+			// ButtonOK
 			// 
-			this.button5.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.button5.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.button5.Location = new System.Drawing.Point(92, 504);
-			this.button5.Name = "button5";
-			this.button5.TabIndex = 9;
-			this.button5.Text = "Ok";
+			this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.ButtonOK.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			this.ButtonOK.Location = new System.Drawing.Point(92, 504);
+			this.ButtonOK.Name = "ButtonOK";
+			this.ButtonOK.TabIndex = 9;
+			this.ButtonOK.Text = "Ok";
 			// 
-			// button6
+			// ButtonCancel
 			// 
-			this.button6.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.button6.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.button6.Location = new System.Drawing.Point(16, 504);
-			this.button6.Name = "button6";
-			this.button6.TabIndex = 10;
-			this.button6.Text = "Cancel";
+			this.ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ButtonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			this.ButtonCancel.Location = new System.Drawing.Point(16, 504);
+			this.ButtonCancel.Name = "ButtonCancel";
+			this.ButtonCancel.TabIndex = 10;
+			this.ButtonCancel.Text = "Cancel";
 			// 
 			// TestTab
 			// 
@@ -200,8 +200,8 @@ namespace Box.Helpers
 			this.ClientSize = new System.Drawing.Size(234, 596);
 			this.ControlBox = false;
 			this.Controls.Add(this.CheckVertTabsLeft);
-			this.Controls.Add(this.button6);
-			this.Controls.Add(this.button5);
+			this.Controls.Add(this.ButtonCancel);
+			this.Controls.Add(this.ButtonOK);
 			this.Controls.Add(this.ButtonDown);
 			this.Controls.Add(this.ButtonUp);
 			this.Controls.Add(this.ButtonMakeHidden);
@@ -231,8 +231,8 @@ namespace Box.Helpers
 			this.ButtonMakeHidden = new System.Windows.Forms.Button();
 			this.ButtonUp = new System.Windows.Forms.Button();
 			this.ButtonDown = new System.Windows.Forms.Button();
-			this.button5 = new System.Windows.Forms.Button();
-			this.button6 = new System.Windows.Forms.Button();
+			this.ButtonOK = new System.Windows.Forms.Button();
+			this.ButtonCancel = new System.Windows.Forms.Button();
 			this.TestTab = new System.Windows.Forms.TabControl();
 			this.SuspendLayout();
 			// 
@@ -310,23 +310,23 @@ namespace Box.Helpers
 			this.ButtonDown.TabIndex = 8;
 			this.ButtonDown.Click += new System.EventHandler(this.ButtonDown_Click);
 			// 
-			// button5
+			// ButtonOK
 			// 
-			this.button5.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.button5.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.button5.Location = new System.Drawing.Point(576, 144);
-			this.button5.Name = "button5";
-			this.button5.TabIndex = 9;
-			this.button5.Text = "Ok";
+			this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.ButtonOK.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			this.ButtonOK.Location = new System.Drawing.Point(576, 144);
+			this.ButtonOK.Name = "ButtonOK";
+			this.ButtonOK.TabIndex = 9;
+			this.ButtonOK.Text = "Ok";
 			// 
-			// button6
+			// ButtonCancel
 			// 
-			this.button6.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.button6.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.button6.Location = new System.Drawing.Point(576, 168);
-			this.button6.Name = "button6";
-			this.button6.TabIndex = 10;
-			this.button6.Text = "Cancel";
+			this.ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ButtonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			this.ButtonCancel.Location = new System.Drawing.Point(576, 168);
+			this.ButtonCancel.Name = "ButtonCancel";
+			this.ButtonCancel.TabIndex = 10;
+			this.ButtonCancel.Text = "Cancel";
 			// 
 			// TestTab
 			// 
@@ -345,8 +345,8 @@ namespace Box.Helpers
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(656, 220);
 			this.ControlBox = false;
-			this.Controls.Add(this.button6);
-			this.Controls.Add(this.button5);
+			this.Controls.Add(this.ButtonCancel);
+			this.Controls.Add(this.ButtonOK);
 			this.Controls.Add(this.ButtonDown);
 			this.Controls.Add(this.ButtonUp);
 			this.Controls.Add(this.ButtonMakeHidden);
