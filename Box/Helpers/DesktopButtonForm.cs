@@ -12,7 +12,7 @@ namespace Box.Helpers
         #region Win32
         private const int WM_WINDOWPOSCHANGING = 0x0046;
         private const int WM_WINDOWPOSCHANGED = 0x0047;
-        private const int WM_NOOWNERZORDER = 0x0200;
+        private const int SWP_NOOWNERZORDER = 0x0200;
         private const int HWND_TOPMOST = -0x0001;
 
         [DllImport("user32.dll")]
@@ -242,7 +242,7 @@ namespace Box.Helpers
                         this.KeepingTopmost = true;
                         // The extra flags keep the current size and position and skip activation,
                         // so only the z-order changes.
-                        SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, WM_NOOWNERZORDER | 0x0001 | 0x0002 | 0x0010);
+                        SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOOWNERZORDER | 0x0001 | 0x0002 | 0x0010);
                         this.KeepingTopmost = false;
                         break;
                     }

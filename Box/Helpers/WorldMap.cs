@@ -13,7 +13,7 @@ namespace Box.Helpers
 		private Box.Tabs.TravelTab parent;
 
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem MainMenu;
+		private System.Windows.Forms.MenuItem MenuFelucca;
 		private System.Windows.Forms.MenuItem MenuIlshenar;
 		private System.Windows.Forms.MenuItem MenuMalas;
 		private System.Windows.Forms.MenuItem MenuTrammel;
@@ -98,7 +98,7 @@ namespace Box.Helpers
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(WorldMap));
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.MainMenu = new System.Windows.Forms.MenuItem();
+			this.MenuFelucca = new System.Windows.Forms.MenuItem();
 			this.MenuIlshenar = new System.Windows.Forms.MenuItem();
 			this.MenuMalas = new System.Windows.Forms.MenuItem();
 			this.MenuTrammel = new System.Windows.Forms.MenuItem();
@@ -112,18 +112,18 @@ namespace Box.Helpers
 			// 
 			this.mainMenu1.MenuItems.AddRange(
 				new System.Windows.Forms.MenuItem[] {
-														this.MainMenu,
+														this.MenuFelucca,
 														this.MenuIlshenar,
 														this.MenuMalas,
 														this.MenuTrammel,
 													    this.Big,
 														this.Small});
 			// 
-			// MainMenu
+			// MenuFelucca
 			// 
-			this.MainMenu.Index = 0;
-			this.MainMenu.Text = "Felucca";
-			this.MainMenu.Click += new System.EventHandler(this.MainMenu_Click);
+			this.MenuFelucca.Index = 0;
+			this.MenuFelucca.Text = "Felucca";
+			this.MenuFelucca.Click += new System.EventHandler(this.MenuFelucca_Click);
 			// 
 			// MenuIlshenar
 			// 
@@ -197,8 +197,8 @@ namespace Box.Helpers
 			// Small halves each side: 768x512 becomes 384x256, and the window becomes 390x300.
 			if(!big)
 			{
-				Map.Width = (short)(Map.Width / 2);
-				Map.Height = (short)(Map.Height / 2);
+				Map.Width = Map.Width / 2;
+				Map.Height = Map.Height / 2;
 			}
 
 			// The window is the control size plus 6 wide and 44 high, to fit the border and menu
@@ -226,8 +226,8 @@ namespace Box.Helpers
 
 			if(!big)
 			{
-				Map.Width = (short)(Map.Width / 2);
-				Map.Height = (short)(Map.Height / 2);
+				Map.Width = Map.Width / 2;
+				Map.Height = Map.Height / 2;
 			}
 
 			this.Width = Map.Width + 6;
@@ -238,8 +238,8 @@ namespace Box.Helpers
 			Map.yCenter = 800;
 
 			if(!big)
-				Map.ZoomLevel = (short)-3;
-			else Map.ZoomLevel = (short)-2;
+				Map.ZoomLevel = -3;
+			else Map.ZoomLevel = -2;
 		}
 
 		public void ShowMalas()
@@ -249,8 +249,8 @@ namespace Box.Helpers
 
 			if(!big)
 			{
-				Map.Width = (short)(Map.Width / 2);
-				Map.Height = (short)(Map.Height / 2);
+				Map.Width = Map.Width / 2;
+				Map.Height = Map.Height / 2;
 			}
 
 			this.Width = Map.Width + 6;
@@ -261,8 +261,8 @@ namespace Box.Helpers
 			Map.yCenter = 1024;
 
 			if(!big)
-				Map.ZoomLevel = (short)-3;
-			else Map.ZoomLevel = (short)-2;
+				Map.ZoomLevel = -3;
+			else Map.ZoomLevel = -2;
 		}
 
 		private void Map_MouseDownEvent(object sender, AxUOMAPLib._DUOMapEvents_MouseDownEvent e)
@@ -319,7 +319,7 @@ namespace Box.Helpers
 		/// Each map menu also updates the travel tab's buttons and its Map.MapFile so both views
 		/// show the same map.
 		/// </summary>
-		private void MainMenu_Click(object sender, System.EventArgs e)
+		private void MenuFelucca_Click(object sender, System.EventArgs e)
 		{
 			this.ShowFelucca();
 			parent.MapFelucca.Checked = true;
