@@ -327,7 +327,7 @@ namespace UOMAPLib
 		}
 	}
 
-	internal sealed partial class _DUOMapEvents_EventProvider : _DUOMapEvents_Event, IDisposable
+	internal sealed class _DUOMapEvents_EventProvider : _DUOMapEvents_Event, IDisposable
 	{
 		/// <summary>
 		/// The container is set once by the constructor. The connection point and sink list are
@@ -635,6 +635,36 @@ namespace UOMAPLib
 		public _DUOMapEvents_EventProvider(object container)
 		{
 			this.m_ConnectionPointContainer = (UCOMIConnectionPointContainer)container;
+		}
+
+		/// <summary>
+		/// Tears down under the same lock as add and remove: every sink still listed is unadvised
+		/// by its cookie and the connection point is released. With no sink ever added there is
+		/// nothing to do, and nothing is thrown.
+		/// </summary>
+		~_DUOMapEvents_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (_DUOMapEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+				Monitor.Exit(this);
+			}
 		}
 
 		/// <summary>
